@@ -43,7 +43,7 @@ public class Envelope : MonoBehaviour, IBeginDragHandler, IEndDragHandler {
         AdCanvas = GameObject.Find("AdCanvas");
 
         // Email data must be fetched before setContents and the subject text read it.
-        this.emailData = EmailGenerator.get();
+        this.emailData = EmailGenerator.GetNextEmail();
         Debug.Log("Spawned envelope with title: " + emailData.subject + " and condition ");
         if (emailData.successCondition != null) {
             Debug.Log(emailData.successCondition.action);
