@@ -44,7 +44,8 @@ Your PC is being slowed by:
 341 broken registry items
 8GB of system junk
 5 programs slowing down your PC
-Consider cleaning your computer soon.";
+Consider cleaning your computer soon.
+";
 
     /// <summary>
     /// One spam subject line per line, with no sender or body. Any line added here becomes one more

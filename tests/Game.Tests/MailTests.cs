@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Xunit;
+using static Play;
+
+public class MailTests
+{
+    static string[] lines(string raw) => raw.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+
+    static List<Email> draw(double roll, int count)
+    {
+        nextMails(roll);
+        return Enumerable.Range(0, count).Select(i => EmailGenerator.GetNextEmail()).ToList();
+    }
+
+    [Fact]
+    public void mailComesFromThePoolsAfterTheWelcome()
+    {
+        nextMails(Generic, first: true);
+        Email welcome = EmailGenerator.GetNextEmail();
+        Assert.Equal(("Getting Started", "michael@airmail.com"), (welcome.subject, welcome.sender));
+
+        string[] genericSubjects = Regex.Split(TextDump.rawGenericEmails, @"\r?\n\r?\n").Select(m => lines(m)[0]).ToArray();
+        Assert.Equal(7, genericSubjects.Length);
+        Assert.Equal(genericSubjects.OrderBy(s => s), draw(Generic, 14).Select(m => m.subject).Distinct().OrderBy(s => s));
+
+        Assert.All(draw(Spam, 5), m => Assert.True(m.popupAd && lines(TextDump.rawSpamHeadlines).Contains(m.subject)));
+
+        string[] names = lines(TextDump.rawAngelNames).Select(n => n.ToLower()).ToArray();
+        var interactive = draw(ActionNeeded, 20).Concat(draw(QuestlineHead, 40)).ToList();
+        for (int i = 0; i < interactive.Count; i++)
+        {
+            if (interactive[i].next != null)
+            {
+                interactive.Add(interactive[i].next);
+            }
+        }
+        Assert.All(interactive, m =>
+        {
+            Assert.Contains("SUBJ$" + m.subject, TextDump.rawInteractiveEmails);
+            Assert.DoesNotMatch(@"\$\d[UL]\$", m.subject + m.sender + m.body);
+            Assert.True(TextDump.rawInteractiveEmails.Contains("SEND$" + m.sender) || names.Contains(m.sender.Replace("@airmail.com", "")), m.sender);
+        });
+    }
+
+    [Fact]
+    public void aQuestlineFollowUpArrivesOnALaterCall()
+    {
+        ((Queue<Email>)typeof(EmailGenerator).GetField("pendingQuestlineEmails", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        Email head = draw(QuestlineHead, 1)[0];
+        Assert.NotNull(head.next);
+        Assert.Same(head.next, draw(FollowUp, 1)[0]);
+    }
+
+    [Fact]
+    public void successConditionsJudgeOnlyTheirOwnAction()
+    {
+        var reply = new SuccessCondition(EmailAction.Reply, ".*remiel.*");
+        Assert.True(reply.validateReply("Yours, REMIEL of the inbox"));
+        Assert.False(reply.validateReply("Yours, Michael"));
+        Assert.False(reply.validateForward("remiel"));
+
+        var forward = new SuccessCondition(EmailAction.Forward, "michael@airmail.com");
+        Assert.True(forward.validateForward("michael@airmail.com"));
+        Assert.False(forward.validateForward("uriel@airmail.com"));
+        Assert.False(forward.validateReply("michael@airmail.com"));
+
+        Assert.True(new SuccessCondition(EmailAction.Forward, "").validateForward("uriel@airmail.com"));
+        Assert.False(new SuccessCondition().validateForward("uriel@airmail.com"));
+    }
+}
