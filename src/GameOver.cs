@@ -14,7 +14,7 @@ public class GameOver : MonoBehaviour {
 
     // Start is called before the first frame update
     void Start() {
-        this.ScoreBox.GetComponent<Text>().text = "" + this.score;
+        this.ScoreBox.GetComponent<Text>().text = "" + ScoreManager.score;
         sfx.Play(0);
         bgm.PlayDelayed(5f);
     }
