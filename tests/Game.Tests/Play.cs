@@ -51,6 +51,8 @@ static class Play
 
     public static void press(string name) => press(GameObject.Find(name));
 
+    public static GameObject child(Component component, string name) => component.gameObject.tree().First(o => o.name == name);
+
     /// <summary>
     /// Opens the newest envelope, settles whether its message shows a captcha, and hands the message
     /// the given mail, if any.
