@@ -67,7 +67,6 @@ public static class Host
         string[] words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         string command = words.FirstOrDefault() ?? "";
         GameObject target = words.Length > 1 && int.TryParse(words[1], out int id) ? GameObject.scene.FirstOrDefault(o => o.GetInstanceID() == id) : null;
-        float[] offset = words.Length > 2 ? words[2].Split(' ').Select(w => float.TryParse(w, CultureInfo.InvariantCulture, out float v) ? v : float.NaN).ToArray() : new float[0];
         if (command == "quit")
         {
             Application.Quit();
@@ -98,9 +97,10 @@ public static class Host
         {
             field.text = words.Length > 2 ? words[2] : "";
         }
-        else if (command == "drag" && offset.Length == 2 && !offset.Contains(float.NaN))
+        else if (command == "drag" && words.Length == 3 && words[2].Split(' ') is [string dx, string dy]
+            && float.TryParse(dx, CultureInfo.InvariantCulture, out float x) && float.TryParse(dy, CultureInfo.InvariantCulture, out float y))
         {
-            drag(target, offset[0], offset[1]);
+            drag(target, x, y);
         }
         else
         {
@@ -156,8 +156,14 @@ public static class Host
                     break;
                 case Image image when image.sprite:
                     parts.Add(image.sprite.name);
-                    parts.Add(image.fillAmount < 1 ? string.Format(CultureInfo.InvariantCulture, "fill {0:0.00}", image.fillAmount) : "");
-                    parts.Add(image.color.a < 1 ? string.Format(CultureInfo.InvariantCulture, "alpha {0:0.00}", image.color.a) : "");
+                    if (image.fillAmount < 1)
+                    {
+                        parts.Add(string.Format(CultureInfo.InvariantCulture, "fill {0:0.00}", image.fillAmount));
+                    }
+                    if (image.color.a < 1)
+                    {
+                        parts.Add(string.Format(CultureInfo.InvariantCulture, "alpha {0:0.00}", image.color.a));
+                    }
                     break;
                 case Button button when !button.interactable:
                     parts.Add("(disabled)");
@@ -167,7 +173,7 @@ public static class Host
                     break;
             }
         }
-        Console.WriteLine(string.Join(" ", parts.Where(s => s != "")));
+        Console.WriteLine(string.Join(" ", parts));
         foreach (Transform child in obj.transform.children.ToList())
         {
             show(child.gameObject, depth + 1);

@@ -58,6 +58,7 @@ public class JobTests
         for (int n = 1; n < 15; n++)
         {
             Assert.Equal(n, all<Envelope>().Count);
+            Assert.Same(GameObject.Find("EnvelopeCanvas").transform, all<Envelope>().Last().transform.parent);
             Vector3 p = all<Envelope>().Last().transform.position;
             Assert.True(p.x >= 100 && p.x <= 924 && p.y >= 100 && p.y <= 668);
             Assert.Equal(0.07f * n, storage.storageBar.fillAmount, 3);
@@ -112,6 +113,7 @@ public class JobTests
         ScoreManager.score = 0;
         one<LifeManager>().damage();
         press(one<Envelope>().DeleteButton);
+        Assert.StartsWith("envelope dissolve", one<Envelope>().GetComponent<UnityEngine.UI.Image>().sprite.name);
         Assert.Equal(10, ScoreManager.score);
         Assert.Equal("heart full", hearts()[2]);
         Assert.StartsWith("feedback good", feedback());
@@ -188,6 +190,29 @@ public class JobTests
     }
 
     [Fact]
+    public void forwardingWaitsForAChoiceGoesBackAndJudgesTheTarget()
+    {
+        nextMails(Generic);
+        Host.load(1);
+        ScoreManager.score = 0;
+        Message message = open(mail(EmailAction.Forward, "michael@airmail.com"));
+        press(message.forwardBtn);
+        Contacts picker = all<Contacts>().Single(c => c.forwarding);
+        press(picker.confirmButton);
+        Assert.True(picker);
+        press(picker.backButton);
+        Assert.False(picker);
+        Assert.True(message.replyBtn.interactable && message.forwardBtn.interactable && message.deleteBtn.interactable && message.closeBtn.interactable);
+
+        press(message.forwardBtn);
+        picker = all<Contacts>().Single(c => c.forwarding);
+        press(picker.gameObject.GetComponentsInChildren<Contact>().Single(c => c.email == "uriel@airmail.com"));
+        press(picker.confirmButton);
+        Assert.Equal("heart empty", hearts()[2]);
+        Assert.Equal(0, ScoreManager.score);
+    }
+
+    [Fact]
     public void aCaptchaStandsBeforeTheReply()
     {
         nextMails(Generic);
@@ -224,7 +249,7 @@ public class JobTests
             Host.wait(0.2f);
             Assert.Empty(all<CaptchaDialog>());
             Assert.True(message.forwardBtn.interactable);
-            Assert.Empty(all<Contacts>().Where(c => c.forwarding));
+            Assert.DoesNotContain(all<Contacts>(), c => c.forwarding);
         }
         Assert.Equal(0, ScoreManager.score);
         Assert.Equal("heart full", hearts()[2]);
