@@ -72,8 +72,7 @@ public class JobTests
     [Fact]
     public void openingAMailShowsItAndAddsTheSender()
     {
-        nextMails(Generic);
-        Host.load(1);
+        newGame(Generic);
         Envelope envelope = one<Envelope>();
         Message message = open();
         Assert.Equal(envelope.Subject.text, message.Subject.text);
@@ -91,8 +90,7 @@ public class JobTests
     [Fact]
     public void openingSpamRaisesAnAd()
     {
-        nextMails(Spam);
-        Host.load(1);
+        newGame(Spam);
         Envelope envelope = one<Envelope>();
         press(envelope.OpenButton);
         Ad ad = one<Ad>();
@@ -108,9 +106,7 @@ public class JobTests
     [Fact]
     public void deletingFromTheInboxJudgesTheMail()
     {
-        nextMails(Spam);
-        Host.load(1);
-        ScoreManager.score = 0;
+        newGame(Spam);
         one<LifeManager>().damage();
         press(one<Envelope>().DeleteButton);
         Assert.StartsWith("envelope dissolve", one<Envelope>().GetComponent<UnityEngine.UI.Image>().sprite.name);
@@ -139,9 +135,7 @@ public class JobTests
     [Fact]
     public void replyingChecksTheTypedText()
     {
-        nextMails(Generic);
-        Host.load(1);
-        ScoreManager.score = 0;
+        newGame(Generic);
         Message message = open(mail(EmailAction.Reply, ".*amen.*"));
         message.input.text = "Well, AMEN to that";
         press(message.replyBtn);
@@ -162,13 +156,11 @@ public class JobTests
     [Fact]
     public void forwardingPicksOneContact()
     {
-        nextMails(Generic);
-        Host.load(1);
-        ScoreManager.score = 0;
+        newGame(Generic);
         Message message = open(mail(EmailAction.Forward, "michael@airmail.com"));
         press(message.forwardBtn);
-        Contacts picker = all<Contacts>().Single(c => c.forwarding);
-        Assert.False(message.replyBtn.interactable || message.forwardBtn.interactable || message.deleteBtn.interactable || message.closeBtn.interactable);
+        Contacts picker = forwardPicker();
+        Assert.Equal(new[] { false }, buttons(message));
         Contact[] contacts = picker.gameObject.GetComponentsInChildren<Contact>();
         Assert.Equal(all<Contacts>().Single(c => !c.forwarding).contactsList, contacts.Select(c => c.email));
         Contact michael = contacts.Single(c => c.email == "michael@airmail.com"), uriel = contacts.Single(c => c.email == "uriel@airmail.com");
@@ -192,20 +184,18 @@ public class JobTests
     [Fact]
     public void forwardingWaitsForAChoiceGoesBackAndJudgesTheTarget()
     {
-        nextMails(Generic);
-        Host.load(1);
-        ScoreManager.score = 0;
+        newGame(Generic);
         Message message = open(mail(EmailAction.Forward, "michael@airmail.com"));
         press(message.forwardBtn);
-        Contacts picker = all<Contacts>().Single(c => c.forwarding);
+        Contacts picker = forwardPicker();
         press(picker.confirmButton);
         Assert.True(picker);
         press(picker.backButton);
         Assert.False(picker);
-        Assert.True(message.replyBtn.interactable && message.forwardBtn.interactable && message.deleteBtn.interactable && message.closeBtn.interactable);
+        Assert.Equal(new[] { true }, buttons(message));
 
         press(message.forwardBtn);
-        picker = all<Contacts>().Single(c => c.forwarding);
+        picker = forwardPicker();
         press(picker.gameObject.GetComponentsInChildren<Contact>().Single(c => c.email == "uriel@airmail.com"));
         press(picker.confirmButton);
         Assert.Equal("heart empty", hearts()[2]);
@@ -215,9 +205,7 @@ public class JobTests
     [Fact]
     public void aCaptchaStandsBeforeTheReply()
     {
-        nextMails(Generic);
-        Host.load(1);
-        ScoreManager.score = 0;
+        newGame(Generic);
         Message message = open(mail(EmailAction.Reply, ".*amen.*"), captcha: true);
         message.input.text = "amen";
         press(message.replyBtn);
@@ -236,9 +224,7 @@ public class JobTests
     [Fact]
     public void aWrongOrClosedCaptchaOnlyCloses()
     {
-        nextMails(Generic);
-        Host.load(1);
-        ScoreManager.score = 0;
+        newGame(Generic);
         Message message = open(mail(EmailAction.Forward, ""), captcha: true);
         foreach (string button in new[] { "Submit", "Close" })
         {
@@ -259,8 +245,7 @@ public class JobTests
     [Fact]
     public void messageDeleteAndClose()
     {
-        nextMails(Generic);
-        Host.load(1);
+        newGame(Generic);
         press(open(mail(EmailAction.Reply, ".*amen.*")).closeBtn);
         Host.wait(0.2f);
         Assert.Empty(all<Message>());
@@ -366,8 +351,7 @@ public class JobTests
     [Fact]
     public void draggingMovesWindowsAdsAndEnvelopes()
     {
-        nextMails(Spam);
-        Host.load(1);
+        newGame(Spam);
         press(one<Envelope>().OpenButton);
         nextMails(Generic);
         Host.wait(10);

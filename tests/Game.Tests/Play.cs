@@ -37,6 +37,20 @@ static class Play
         typeof(EmailGenerator).GetField("rng", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new FixedRoll(roll));
     }
 
+    public static void newGame(double roll)
+    {
+        nextMails(roll);
+        Host.load(1);
+        ScoreManager.score = 0;
+    }
+
+    public static Contacts forwardPicker() => all<Contacts>().Single(c => c.forwarding);
+
+    /// <summary>
+    /// The distinct states of the message's four buttons.
+    /// </summary>
+    public static bool[] buttons(Message m) => new[] { m.replyBtn, m.forwardBtn, m.deleteBtn, m.closeBtn }.Select(b => b.interactable).Distinct().ToArray();
+
     public static List<T> all<T>() => GameObject.scene.SelectMany(o => o.components.OfType<T>()).ToList();
 
     public static T one<T>() => all<T>().Single();
