@@ -21,11 +21,12 @@ namespace UnityEngine
             Time.time += Time.deltaTime;
             Time.frameCount++;
             startAll();
-            foreach (MonoBehaviour behaviour in behaviours().Where(b => b.started && b.gameObject.activeInHierarchy))
+            List<MonoBehaviour> running = behaviours();
+            foreach (MonoBehaviour behaviour in running.Where(b => b.started && b.gameObject.activeInHierarchy))
             {
                 behaviour.call("Update");
             }
-            foreach (MonoBehaviour behaviour in behaviours())
+            foreach (MonoBehaviour behaviour in running)
             {
                 foreach (Repeat repeat in behaviour.invokes.Where(r => Time.time >= r.next).ToList())
                 {
@@ -33,7 +34,7 @@ namespace UnityEngine
                     behaviour.call(repeat.method);
                 }
             }
-            foreach (MonoBehaviour behaviour in behaviours().Where(b => b.gameObject.activeInHierarchy))
+            foreach (MonoBehaviour behaviour in running.Where(b => b.gameObject.activeInHierarchy))
             {
                 foreach (Routine routine in behaviour.routines.Where(r => r.due).ToList())
                 {
