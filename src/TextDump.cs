@@ -363,7 +363,7 @@ Thanks… sorry if this is a bother…
 ENDMAIL$
 NAMES$1 
 SUBJ$Triolingo
-SEND$
+SEND$triolingo@airmail.com
 COND$
 CONDREQ$
 Learn the tongue of men in mere weeks! Grab a friend and take a quick lesson! Let us know if you hear of anyone requesting our services!

@@ -16,6 +16,19 @@ public class MailTests
         return Enumerable.Range(0, count).Select(i => EmailGenerator.GetNextEmail()).ToList();
     }
 
+    static List<Email> withFollowUps(IEnumerable<Email> mails)
+    {
+        var all = mails.ToList();
+        for (int i = 0; i < all.Count; i++)
+        {
+            if (all[i].next != null)
+            {
+                all.Add(all[i].next);
+            }
+        }
+        return all;
+    }
+
     [Fact]
     public void mailComesFromThePoolsAfterTheWelcome()
     {
@@ -30,14 +43,7 @@ public class MailTests
         Assert.All(draw(Spam, 5), m => Assert.True(m.popupAd && lines(TextDump.rawSpamHeadlines).Contains(m.subject)));
 
         string[] names = lines(TextDump.rawAngelNames).Select(n => n.ToLower()).ToArray();
-        var interactive = draw(ActionNeeded, 20).Concat(draw(QuestlineHead, 40)).ToList();
-        for (int i = 0; i < interactive.Count; i++)
-        {
-            if (interactive[i].next != null)
-            {
-                interactive.Add(interactive[i].next);
-            }
-        }
+        var interactive = withFollowUps(draw(ActionNeeded, 20).Concat(draw(QuestlineHead, 40)));
         Assert.All(interactive, m =>
         {
             Assert.Contains("SUBJ$" + m.subject, TextDump.rawInteractiveEmails);
@@ -53,6 +59,18 @@ public class MailTests
         Email head = draw(QuestlineHead, 1)[0];
         Assert.NotNull(head.next);
         Assert.Same(head.next, draw(FollowUp, 1)[0]);
+    }
+
+    [Fact]
+    public void everyNamedForwardTargetSendsMailThatIsNotSpam()
+    {
+        List<Email> pool(string name) => (List<Email>)typeof(EmailGenerator).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        var interactive = withFollowUps(pool("actionNeededEmails").Concat(pool("questlineEmails")));
+        string[] names = lines(TextDump.rawAngelNames).Select(n => n.ToLower() + "@airmail.com").ToArray();
+        var senders = interactive.Where(m => !m.popupAd).Select(m => m.sender).ToHashSet();
+        var targets = interactive.Where(m => m.successCondition.action == EmailAction.Forward).Select(m => m.successCondition.forwardName).Where(t => t != "" && !names.Contains(t)).Distinct().ToList();
+        Assert.NotEmpty(targets);
+        Assert.All(targets, t => Assert.Contains(t, senders));
     }
 
     [Fact]
