@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using Xunit;
 using static Play;
@@ -9,6 +8,8 @@ using static Play;
 public class MailTests
 {
     static string[] lines(string raw) => raw.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+
+    static string[] drawnAddresses() => lines(TextDump.rawAngelNames).Select(n => n.ToLower() + "@airmail.com").ToArray();
 
     static List<Email> draw(double roll, int count)
     {
@@ -42,20 +43,19 @@ public class MailTests
 
         Assert.All(draw(Spam, 5), m => Assert.True(m.popupAd && lines(TextDump.rawSpamHeadlines).Contains(m.subject)));
 
-        string[] names = lines(TextDump.rawAngelNames).Select(n => n.ToLower()).ToArray();
         var interactive = withFollowUps(draw(ActionNeeded, 20).Concat(draw(QuestlineHead, 40)));
         Assert.All(interactive, m =>
         {
             Assert.Contains("SUBJ$" + m.subject, TextDump.rawInteractiveEmails);
             Assert.DoesNotMatch(@"\$\d[UL]\$", m.subject + m.sender + m.body);
-            Assert.True(TextDump.rawInteractiveEmails.Contains("SEND$" + m.sender) || names.Contains(m.sender.Replace("@airmail.com", "")), m.sender);
+            Assert.True(TextDump.rawInteractiveEmails.Contains("SEND$" + m.sender) || drawnAddresses().Contains(m.sender), m.sender);
         });
     }
 
     [Fact]
     public void aQuestlineFollowUpArrivesOnALaterCall()
     {
-        ((Queue<Email>)typeof(EmailGenerator).GetField("pendingQuestlineEmails", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        ((Queue<Email>)generatorField("pendingQuestlineEmails").GetValue(null)).Clear();
         Email head = draw(QuestlineHead, 1)[0];
         Assert.NotNull(head.next);
         Assert.Same(head.next, draw(FollowUp, 1)[0]);
@@ -64,11 +64,10 @@ public class MailTests
     [Fact]
     public void everyNamedForwardTargetSendsMailThatIsNotSpam()
     {
-        List<Email> pool(string name) => (List<Email>)typeof(EmailGenerator).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        List<Email> pool(string name) => (List<Email>)generatorField(name).GetValue(null);
         var interactive = withFollowUps(pool("actionNeededEmails").Concat(pool("questlineEmails")));
-        string[] names = lines(TextDump.rawAngelNames).Select(n => n.ToLower() + "@airmail.com").ToArray();
         var senders = interactive.Where(m => !m.popupAd).Select(m => m.sender).ToHashSet();
-        var targets = interactive.Where(m => m.successCondition.action == EmailAction.Forward).Select(m => m.successCondition.forwardName).Where(t => t != "" && !names.Contains(t)).Distinct().ToList();
+        var targets = interactive.Where(m => m.successCondition.action == EmailAction.Forward).Select(m => m.successCondition.forwardName).Where(t => t != "" && !drawnAddresses().Contains(t)).Distinct().ToList();
         Assert.NotEmpty(targets);
         Assert.All(targets, t => Assert.Contains(t, senders));
     }

@@ -33,9 +33,11 @@ static class Play
     /// </summary>
     public static void nextMails(double roll, bool first = false)
     {
-        typeof(EmailGenerator).GetField("firstEmail", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, first);
-        typeof(EmailGenerator).GetField("rng", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new FixedRoll(roll));
+        generatorField("firstEmail").SetValue(null, first);
+        generatorField("rng").SetValue(null, new FixedRoll(roll));
     }
+
+    public static FieldInfo generatorField(string name) => typeof(EmailGenerator).GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
 
     public static void newGame(double roll)
     {
