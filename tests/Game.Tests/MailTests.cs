@@ -9,7 +9,7 @@ public class MailTests
 {
     static string[] lines(string raw) => raw.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
 
-    static string[] drawnAddresses() => lines(TextDump.rawAngelNames).Select(n => n.ToLower() + "@airmail.com").ToArray();
+    static readonly string[] drawnAddresses = lines(TextDump.rawAngelNames).Select(n => n.ToLower() + "@airmail.com").ToArray();
 
     static List<Email> draw(double roll, int count)
     {
@@ -48,7 +48,7 @@ public class MailTests
         {
             Assert.Contains("SUBJ$" + m.subject, TextDump.rawInteractiveEmails);
             Assert.DoesNotMatch(@"\$\d[UL]\$", m.subject + m.sender + m.body);
-            Assert.True(TextDump.rawInteractiveEmails.Contains("SEND$" + m.sender) || drawnAddresses().Contains(m.sender), m.sender);
+            Assert.True(TextDump.rawInteractiveEmails.Contains("SEND$" + m.sender) || drawnAddresses.Contains(m.sender), m.sender);
         });
     }
 
@@ -67,7 +67,7 @@ public class MailTests
         List<Email> pool(string name) => (List<Email>)generatorField(name).GetValue(null);
         var interactive = withFollowUps(pool("actionNeededEmails").Concat(pool("questlineEmails")));
         var senders = interactive.Where(m => !m.popupAd).Select(m => m.sender).ToHashSet();
-        var targets = interactive.Where(m => m.successCondition.action == EmailAction.Forward).Select(m => m.successCondition.forwardName).Where(t => t != "" && !drawnAddresses().Contains(t)).Distinct().ToList();
+        var targets = interactive.Where(m => m.successCondition.action == EmailAction.Forward).Select(m => m.successCondition.forwardName).Where(t => t != "" && !drawnAddresses.Contains(t)).Distinct().ToList();
         Assert.NotEmpty(targets);
         Assert.All(targets, t => Assert.Contains(t, senders));
     }
