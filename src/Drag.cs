@@ -17,13 +17,13 @@ public class Drag : MonoBehaviour
     /// </summary>
     void OnMouseDown()
     {
-        prevMousePosition = Camera.main.WorldToScreenPoint(new Vector2(Input.mousePosition.x, Input.mousePosition.y));
+        prevMousePosition = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
         prevAnchoredPosition = rectTransform.anchoredPosition;
     }
 
     void OnMouseDrag()
     {
-        Vector2 delta = Camera.main.WorldToScreenPoint(new Vector2(Input.mousePosition.x, Input.mousePosition.y));
+        Vector2 delta = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
 
          // The offset is measured from the press rather than from the last frame, so rounding does
          // not build up during a drag.

@@ -27,6 +27,8 @@ public class Envelope : MonoBehaviour, IBeginDragHandler, IEndDragHandler {
 
     bool ad = false;
 
+    bool deleted = false;
+
     public GameObject Wings;
 
     public GameObject OpenButton;
@@ -116,6 +118,9 @@ public class Envelope : MonoBehaviour, IBeginDragHandler, IEndDragHandler {
     /// forward costs a life.
     /// </summary>
     public void buttonDelete() {
+        if (this.deleted) {
+            return;
+        }
         if (ad) {
             GameObject.Find("Feedback").GetComponent<PlayerFeedback>().triggerPositiveFeedback();
             GameObject.Find("LifeManager").GetComponent<LifeManager>().heal();
@@ -132,6 +137,10 @@ public class Envelope : MonoBehaviour, IBeginDragHandler, IEndDragHandler {
     /// destroyed.
     /// </summary>
     public void delete() {
+        if (this.deleted) {
+            return;
+        }
+        this.deleted = true;
         this.Storage.GetComponent<Storage>().freeStorage(this);
         this.gameObject.GetComponent<EnvelopeAnimation>().delete();
         StartCoroutine(fadeOut(this.gameObject));

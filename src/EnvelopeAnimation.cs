@@ -26,12 +26,14 @@ public class EnvelopeAnimation : MonoBehaviour {
         StartCoroutine(openAnim());
     }
     public void delete() {
-        // A fully opened envelope also plays the closing frames, but both coroutines share frame
-        // and the image, so their frames interleave.
+        // All three coroutines share frame and the image, so an unfinished open is stopped, and a
+        // fully opened envelope plays the closing frames before the dissolve starts.
+        StopAllCoroutines();
         if (frame == 4) {
             StartCoroutine(closeAnim());
+        } else {
+            StartCoroutine(dissolveAnim());
         }
-        StartCoroutine(dissolveAnim());
     }
 
     IEnumerator openAnim() {
@@ -61,6 +63,7 @@ public class EnvelopeAnimation : MonoBehaviour {
                 break;
             }
         }
+        StartCoroutine(dissolveAnim());
     }
     IEnumerator dissolveAnim() {
         frame = 0;

@@ -33,7 +33,8 @@ public class PlayerFeedback : MonoBehaviour {
         this.feedbackImage.SetNativeSize();
 
         positiveMusic.Play();
-        // Started by name, so repeated triggers run overlapping fades on the same image.
+        // Started by name, so a repeated trigger can stop the fade that is still running.
+        StopCoroutine("AppearAndFade");
         StartCoroutine("AppearAndFade");
     }
 
@@ -42,6 +43,7 @@ public class PlayerFeedback : MonoBehaviour {
         this.feedbackImage.SetNativeSize();
 
         negativeMusic.Play();
+        StopCoroutine("AppearAndFade");
         StartCoroutine("AppearAndFade");
     }
 

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's components: Component, Transform, RectTransform, MonoBehaviour,
-// Camera, AudioSource, BoxCollider2D, and the Sprite asset.
+// AudioSource, BoxCollider2D, and the Sprite asset.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -100,16 +100,34 @@ namespace UnityEngine
         /// </summary>
         public void StartCoroutine(IEnumerator routine)
         {
-            var running = new Routine(routine);
-            if (running.advance())
-            {
-                this.routines.Add(running);
-            }
+            this.start(routine, null);
         }
 
         public void StartCoroutine(string methodName)
         {
-            this.StartCoroutine((IEnumerator)this.call(methodName));
+            this.start((IEnumerator)this.call(methodName), methodName);
+        }
+
+        /// <summary>
+        /// Stops every routine that was started by this name.
+        /// </summary>
+        public void StopCoroutine(string methodName)
+        {
+            this.routines.RemoveAll(r => r.name == methodName);
+        }
+
+        public void StopAllCoroutines()
+        {
+            this.routines.Clear();
+        }
+
+        void start(IEnumerator routine, string name)
+        {
+            var running = new Routine(routine) { name = name };
+            if (running.advance())
+            {
+                this.routines.Add(running);
+            }
         }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate)
@@ -121,6 +139,7 @@ namespace UnityEngine
     internal class Routine
     {
         readonly IEnumerator body;
+        public string name;
         float resumeAt;
         int frame;
 
@@ -151,19 +170,6 @@ namespace UnityEngine
         public string method;
         public float next;
         public float rate;
-    }
-
-    /// <summary>
-    /// The view is the screen itself: world and screen points are the same.
-    /// </summary>
-    public class Camera : Component
-    {
-        public static Camera main { get; } = new Camera();
-
-        public Vector3 WorldToScreenPoint(Vector3 position)
-        {
-            return position;
-        }
     }
 
     /// <summary>

@@ -99,6 +99,9 @@ public class JobTests
         Assert.StartsWith("feedback bad", feedback());
         Assert.True(one<PlayerFeedback>().negativeMusic.isPlaying);
         Assert.Empty(all<Message>());
+        press(envelope.DeleteButton);
+        Assert.Equal(0, ScoreManager.score);
+        Assert.Equal(0.07f, one<Storage>().storageBar.fillAmount, 3);
         Host.wait(1.1f);
         Assert.False(envelope);
     }
@@ -137,11 +140,15 @@ public class JobTests
     {
         newGame(Generic);
         Message message = open(mail(EmailAction.Reply, ".*amen.*"));
+        Envelope envelope = one<Envelope>();
         message.input.text = "Well, AMEN to that";
+        Host.wait(0.6f);
         press(message.replyBtn);
         Assert.Equal(20, ScoreManager.score);
         Assert.StartsWith("feedback good", feedback());
-        Host.wait(1.1f);
+        Host.wait(0.8f);
+        Assert.Equal("envelope dissolve 1", envelope.GetComponent<UnityEngine.UI.Image>().sprite.name);
+        Host.wait(0.3f);
         Assert.Empty(all<Message>());
         Assert.Empty(all<Envelope>());
 
@@ -327,6 +334,13 @@ public class JobTests
         Host.wait(2.1f);
         Assert.True(feedback.feedbackImage.color.a <= 0);
         Assert.Equal(-1000f, feedback.transform.position.x);
+
+        feedback.triggerPositiveFeedback();
+        Host.wait(2);
+        Input.mousePosition = new Vector3(500, 100, 0);
+        feedback.triggerNegativeFeedback();
+        Host.wait(2.1f);
+        Assert.Equal(500f, feedback.transform.position.x);
     }
 
     [Fact]
