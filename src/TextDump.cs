@@ -615,8 +615,6 @@ SUBJ$A Little Astrology Update
 SEND$horoscope@airmail.com
 COND$
 CONDREQ$
-Have you been thinking about love and passion lately? How about death and destruction? Perhaps both at the same time? That’s most likely some Scorpionic influence making its way into your life. It’s time to stir up some healthy drama and debauchery.
-QUESTLINE$ 
 There is perhaps no sign as observant as a Virgo. They seem to be up-to-date and in tune with every detail of the world. Let’s pay attention to the things we care about in life, be it big or small.
 ENDMAIL$
 NAMES$1 
@@ -724,7 +722,7 @@ QUESTLINE$
 SUBJ$Opinion on new budget?
 SEND$$1L$@airmail.com
 COND$REPLY
-CONDREQ$2873182. 
+CONDREQ$2873182
 Hi Remiel,
 
 Just mailing in to ask your opinion on the breakdown for the most recent budget. You’re always good at picking the right number. How much should we allot? 

@@ -17,6 +17,8 @@ public class MailTests
         return Enumerable.Range(0, count).Select(i => EmailGenerator.GetNextEmail()).ToList();
     }
 
+    static List<Email> pool(string name) => (List<Email>)generatorField(name).GetValue(null);
+
     static List<Email> withFollowUps(IEnumerable<Email> mails)
     {
         var all = mails.ToList();
@@ -64,12 +66,23 @@ public class MailTests
     [Fact]
     public void everyNamedForwardTargetSendsMailThatIsNotSpam()
     {
-        List<Email> pool(string name) => (List<Email>)generatorField(name).GetValue(null);
         var interactive = withFollowUps(pool("actionNeededEmails").Concat(pool("questlineEmails")));
         var senders = interactive.Where(m => !m.popupAd).Select(m => m.sender).ToHashSet();
         var targets = interactive.Where(m => m.successCondition.action == EmailAction.Forward).Select(m => m.successCondition.forwardName).Where(t => t != "" && !drawnAddresses.Contains(t)).Distinct().ToList();
         Assert.NotEmpty(targets);
         Assert.All(targets, t => Assert.Contains(t, senders));
+    }
+
+    [Fact]
+    public void eachQuestlineStepIsItsOwnMailAndTheBudgetTakesTheNumber()
+    {
+        Assert.All(pool("questlineEmails").Select(head => withFollowUps(new[] { head })), chain =>
+        {
+            Assert.Equal(chain.Count, chain.Select(m => m.subject).Distinct().Count());
+            Assert.Equal(chain.Count, chain.Select(m => m.body).Distinct().Count());
+        });
+        Email budget = withFollowUps(pool("questlineEmails")).First(m => m.subject == "Opinion on new budget?");
+        Assert.True(budget.successCondition.validateReply("2873182"));
     }
 
     [Fact]
