@@ -20,13 +20,13 @@ public class Ad : MonoBehaviour
         adId = UnityEngine.Random.Range(0, ads.Length);
         adImage.sprite = ads[adId];
 
-        Vector2 spriteBoundsSize = (Vector2) adImage.sprite.bounds.size;
+        Vector2 spriteBoundsSize = adImage.sprite.bounds.size;
         BoxCollider2D coll = gameObject.GetComponent<BoxCollider2D>();
         float max = Math.Max(spriteBoundsSize.x, spriteBoundsSize.y);
         // The scale factor is truncated to a whole number before it is applied: bounds 2x1 in a
         // 5-wide rect gives a factor of 2 and a collider of 4x2.
         coll.size = spriteBoundsSize * (int) (adImage.GetComponent<RectTransform>().rect.width / max);
-        coll.offset = (Vector2) adImage.transform.position;
+        coll.offset = adImage.transform.position;
 
         Storage.GetComponent<Storage>().takeStorage(this);
     }

@@ -27,7 +27,7 @@ public class Storage : MonoBehaviour {
         this.storageLeft = 100f;
         // Bar shows used space: with 65 left the fill is 1 - 0.65 = 0.35.
         storageBar.fillAmount = 0f;
-        (this.music[musicChoice]).GetComponent<AudioSource>().Play(0);
+        this.music[musicChoice].GetComponent<AudioSource>().Play(0);
     }
 
     // Update is called once per frame
@@ -46,13 +46,13 @@ public class Storage : MonoBehaviour {
 
         // Switches tracks only when the level changes, so the new one starts from the beginning.
         if (old != this.musicChoice) {
-            (this.music[old]).GetComponent<AudioSource>().Pause();
-            (this.music[this.musicChoice]).GetComponent<AudioSource>().Play(0);
+            this.music[old].GetComponent<AudioSource>().Pause();
+            this.music[this.musicChoice].GetComponent<AudioSource>().Play(0);
         }
     }
 
     public void onUnPause() {
-        (this.music[this.musicChoice]).GetComponent<AudioSource>().Play(0);
+        this.music[this.musicChoice].GetComponent<AudioSource>().Play(0);
     }
 
     public void freeStorage(Envelope env) {
