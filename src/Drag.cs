@@ -23,10 +23,10 @@ public class Drag : MonoBehaviour
 
     void OnMouseDrag()
     {
-        Vector2 delta = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
+        Vector2 mousePosition = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
 
-         // The offset is measured from the press rather than from the last frame, so rounding does
-         // not build up during a drag.
-         rectTransform.anchoredPosition = prevAnchoredPosition + (delta - prevMousePosition);
+        // The offset is measured from the press rather than from the last frame, so rounding does
+        // not build up during a drag.
+        rectTransform.anchoredPosition = prevAnchoredPosition + (mousePosition - prevMousePosition);
     }
 }
