@@ -68,14 +68,14 @@ public class PlayerFeedback : MonoBehaviour {
 
         // 0.005 per frame, so the fade lasts about 200 frames regardless of frame rate or pause.
         float speed = 0.005f;
-        float fadetheValue = 1f;
+        float alpha = 1f;
         
         // Loops until alpha goes just below zero so the image ends fully transparent.
-        while (fadetheValue >= -speed) {
+        while (alpha >= -speed) {
             Color c = this.feedbackImage.color;
-            c.a = fadetheValue;
+            c.a = alpha;
             this.feedbackImage.color = c;
-            fadetheValue -= speed;
+            alpha -= speed;
             yield return null;
         }
         this.getOut();
